@@ -1,0 +1,22 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class portalDetect : MonoBehaviour
+{
+    private bool onPortal;
+    public Transform isPortal;
+    public LayerMask potalLayer;
+    public string sceneNames;
+
+    // Update is called once per frame
+    void Update()
+    {
+        onPortal = Physics2D.OverlapCircle(isPortal.position, 0.02f, potalLayer);
+        print(onPortal);
+        if(onPortal)
+        {
+            SceneManager.LoadScene(sceneNames);
+            print("colide");
+        }
+    }
+}
