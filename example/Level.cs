@@ -60,11 +60,11 @@ public static class Level
         climber.ladder = self;
         climber.ladderLayer = 1 << 9;
         var dying = player.AddComponent<death>();
-        dying.deahtHit = self;
+        dying.deathHit = self;
         dying.deathLayer = 1 << 10;
         var portal = player.AddComponent<portalDetect>();
         portal.isPortal = self;
-        portal.potalLayer = 1 << 11;
+        portal.portalLayer = 1 << 11;
         portal.sceneNames = "level 2";
         player.AddComponent<Health>().healthText = player.AddComponent<Text>();
         scene.objects.ForEach(o => o.SendMessage("Awake"));

@@ -5,13 +5,13 @@ public class death : MonoBehaviour
 {
    
     private bool hasFall;
-     public Transform deahtHit;
+     public Transform deathHit;
     public LayerMask deathLayer;
 
     // Update is called once per frame
     void Update()
     {
-        hasFall = Physics2D.OverlapCircle(deahtHit.position, 0.01f, deathLayer);
+        hasFall = Physics2D.OverlapCircle(deathHit.position, 0.01f, deathLayer);
         if(hasFall)
         {
             Destroy(gameObject);

@@ -5,13 +5,13 @@ public class portalDetect : MonoBehaviour
 {
     private bool onPortal;
     public Transform isPortal;
-    public LayerMask potalLayer;
+    public LayerMask portalLayer;
     public string sceneNames;
 
     // Update is called once per frame
     void Update()
     {
-        onPortal = Physics2D.OverlapCircle(isPortal.position, 0.02f, potalLayer);
+        onPortal = Physics2D.OverlapCircle(isPortal.position, 0.02f, portalLayer);
         print(onPortal);
         if(onPortal)
         {
