@@ -63,9 +63,9 @@ public static class Level
         dying.deathHit = self;
         dying.deathLayer = 1 << 10;
         var portal = player.AddComponent<portalDetect>();
-        portal.isPortal = self;
+        portal.portalCheck = self;
         portal.portalLayer = 1 << 11;
-        portal.sceneNames = "level 2";
+        portal.sceneName = "level 2";
         player.AddComponent<Health>().healthText = player.AddComponent<Text>();
         scene.objects.ForEach(o => o.SendMessage("Awake"));
         scene.objects.ForEach(o => o.SendMessage("Start"));

@@ -4,18 +4,18 @@ using UnityEngine.SceneManagement;
 public class portalDetect : MonoBehaviour
 {
     private bool onPortal;
-    public Transform isPortal;
+    public Transform portalCheck;
     public LayerMask portalLayer;
-    public string sceneNames;
+    public string sceneName;
 
     // Update is called once per frame
     void Update()
     {
-        onPortal = Physics2D.OverlapCircle(isPortal.position, 0.02f, portalLayer);
+        onPortal = Physics2D.OverlapCircle(portalCheck.position, 0.02f, portalLayer);
         print(onPortal);
         if(onPortal)
         {
-            SceneManager.LoadScene(sceneNames);
+            SceneManager.LoadScene(sceneName);
             print("colide");
         }
     }
