@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class climbLadder : MonoBehaviour
 {
-    private bool canClimb;
     private int climbingSpeed = 1;
     private Vector2 pos;
     private Animator anim;
@@ -39,8 +38,7 @@ public class climbLadder : MonoBehaviour
 
     private bool isLadder()
     {
-        canClimb = Physics2D.OverlapCircle(ladder.position, 0.02f, ladderLayer);
-        return canClimb;
+        return Physics2D.OverlapCircle(ladder.position, 0.02f, ladderLayer);
 
     }
 }

@@ -4,7 +4,6 @@ public class movement : MonoBehaviour
 {
     public int speed = 2;
     public float jumpForce = 0.1f;
-    bool onFloor;     
     public Transform groundCheck;
     public LayerMask groundLayer;
 
@@ -81,8 +80,7 @@ public class movement : MonoBehaviour
 
     bool onGround()
     {
-         onFloor = Physics2D.OverlapCircle(groundCheck.position, 0.2f, groundLayer);
-        return onFloor;
+        return Physics2D.OverlapCircle(groundCheck.position, 0.2f, groundLayer);
         
     }
 }
